@@ -1726,6 +1726,18 @@ namespace Lazy_Gamer {
         }
 
 
+        // Initialize Highscores ..................................................
+        void Highscores_Init() {
+            for (int a = 0; a < Highscore.Score.Length; a++) {
+                Highscore.Display[a] = Highscore.Score[a].Score.ToString("00000");
+                // Names end at x = 540; a name that would reach left of the title-safe edge
+                // at x = 128 is drawn smaller.
+                float width = Font.MeasureString(Highscore.Score[a].Name).X;
+                Highscore.Scale[a] = Math.Min(0.75f, (540 - 128) / width);
+            }
+        }
+
+
         // Highscores Logic ......................................................
         void Highscores_Nav() {
 
