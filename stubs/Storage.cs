@@ -11,7 +11,7 @@ namespace Microsoft.Xna.Framework.Storage
   #region Device
   public class StorageDevice
   {
-    public string Folder=Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),typeof(StorageDevice).Assembly.GetName().Name);
+    public string Folder=Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData,Environment.SpecialFolderOption.Create),typeof(StorageDevice).Assembly.GetName().Name);
 
     public bool IsConnected
     {
