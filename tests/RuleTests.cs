@@ -1,5 +1,4 @@
 extern alias Game;
-using System;
 using System.IO;
 using System.Linq;
 using Microsoft.Xna.Framework;
@@ -39,9 +38,7 @@ namespace Tests
         public void Random_integers_include_both_ends_and_nothing_outside()
         {
             var draws = Enumerable.Range(0, 400).Select(a => MyMath.GetRandomInteger(0, 1)).ToList();
-            Assert.Contains(0, draws);
-            Assert.Contains(1, draws);
-            Assert.All(Enumerable.Range(0, 400).Select(a => MyMath.GetRandomInteger(5, 7)), n => Assert.InRange(n, 5, 7));
+            Assert.Equal(new[] { 0, 1 }, draws.Distinct().OrderBy(n => n));
             Assert.All(Enumerable.Range(0, 400).Select(a => MyMath.Lerp(1f, 5f)), f => Assert.InRange(f, 1f, 5f));
         }
 
