@@ -12,7 +12,6 @@ namespace Microsoft.Xna.Framework.GamerServices
   #region Enums
   public enum MessageBoxIcon
   {
-    None,
     Alert,
     Warning
   }
