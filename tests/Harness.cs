@@ -27,6 +27,9 @@ namespace Tests
         {
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Data);
             Console.SetIn(new StringReader(answers));
+            // The test host keeps its few pool threads blocked, and a Guide answer read on a new
+            // pool thread could wait longer than the frames a test allows.
+            System.Threading.ThreadPool.SetMinThreads(8, 8);
             Guide.SimulateTrialMode = true;
             Game = new Game1();
             Game.IsFixedTimeStep = false;
