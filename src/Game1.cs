@@ -1985,7 +1985,7 @@ namespace Lazy_Gamer {
                     try {
                         // The box is shown only when the Guide is free. A failed call keeps
                         // Requested set, so the next frame retries.
-                        Error.Result = Guide.BeginShowMessageBox(Error.Player, Error.Title, Error.Text, Error.Buttons, 0, MessageBoxIcon.Alert, null, null);
+                        Error.Result = Guide.BeginShowMessageBox(Error.Player, Error.Title, Error.Text, Error.Buttons, 0, Error.Alert, null, null);
                         Error.Requested = false;
                     }
                     catch { }
