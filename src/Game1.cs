@@ -1804,7 +1804,7 @@ namespace Lazy_Gamer {
             if (Highscore.New) {
                 if (Highscore.Keyboard_Result == null) {
                     try {
-                        if (Gamer.SignedInGamers[(PlayerIndex)Primary_Pad] == null) Highscore.Keyboard_Result = Guide.BeginShowKeyboardInput((PlayerIndex)Primary_Pad, "NEW HIGHSCORE!", "Enter Name", "Player " + Primary_Pad, null, null);
+                        if (Gamer.SignedInGamers[(PlayerIndex)Primary_Pad] == null) Highscore.Keyboard_Result = Guide.BeginShowKeyboardInput((PlayerIndex)Primary_Pad, "NEW HIGHSCORE!", "Enter Name", "Player " + (Primary_Pad + 1), null, null);
                         else Highscore.Keyboard_Result = Guide.BeginShowKeyboardInput((PlayerIndex)Primary_Pad, "NEW HIGHSCORE!", "Enter Name", Gamer.SignedInGamers[(PlayerIndex)Primary_Pad].Gamertag, null, null);
                     }
                     catch {
@@ -1821,7 +1821,7 @@ namespace Lazy_Gamer {
                         // A cancelled keyboard returns null, so the default name is used instead.
                         // Names are cut to 15 characters.
                         if (name == null) {
-                            if (Gamer.SignedInGamers[(PlayerIndex)Primary_Pad] == null) name = "Player " + Primary_Pad;
+                            if (Gamer.SignedInGamers[(PlayerIndex)Primary_Pad] == null) name = "Player " + (Primary_Pad + 1);
                             else name = Gamer.SignedInGamers[(PlayerIndex)Primary_Pad].Gamertag;
                         }
                         if (name.Length > 15) name = name.Remove(15, name.Length - 15);
