@@ -2020,6 +2020,8 @@ namespace Lazy_Gamer {
 
         // Save Game Data ........................................................
         void SaveData() {
+            StorageContainer container = null;
+            Stream stream = null;
             try {
 
                 // Access the device and container
@@ -2027,7 +2029,7 @@ namespace Lazy_Gamer {
                 // This blocks the update thread until the container opens. Screen logic is already
                 // frozen during a save.
                 result.AsyncWaitHandle.WaitOne();
-                StorageContainer container = Storage_Device.EndOpenContainer(result);
+                container = Storage_Device.EndOpenContainer(result);
                 result.AsyncWaitHandle.Close();
 
                 // Add file
@@ -2035,7 +2037,7 @@ namespace Lazy_Gamer {
                 // The old file is deleted before writing, so the save never contains leftover
                 // bytes from a longer earlier file.
                 if (container.FileExists(filename)) container.DeleteFile(filename);
-                Stream stream = container.CreateFile(filename);
+                stream = container.CreateFile(filename);
 
                 // Create a Serializer
                 XmlSerializer serializer = new XmlSerializer(typeof(SaveGameData));
@@ -2052,12 +2054,16 @@ namespace Lazy_Gamer {
                 // running.
                 container.Dispose();
             }
-            catch { }
+            catch {
+                if (stream != null) stream.Close();
+                if (container != null) container.Dispose();
+            }
         }
 
 
         // Load Game Data .....................................................
         void LoadData() {
+            Stream readstream = null;
 
             // Capture Container
             try {
@@ -2090,13 +2096,14 @@ namespace Lazy_Gamer {
                         Stream stream = Storage_Container.CreateFile(filename);
                         Create_Set();
                         SaveGameRequested = 30;
+                        stream.Close();
                         Storage_Container.Dispose();
                         DataLoaded = true;
                         return;
                     }
 
                     // Open Existing
-                    Stream readstream = Storage_Container.OpenFile(filename, FileMode.Open);
+                    readstream = Storage_Container.OpenFile(filename, FileMode.Open);
 
                     // Create a Unserializer
                     XmlSerializer serializer2 = new XmlSerializer(typeof(SaveGameData));
@@ -2114,6 +2121,8 @@ namespace Lazy_Gamer {
                 }
             }
             catch {
+                if (readstream != null) readstream.Close();
+                if (Storage_Container != null) Storage_Container.Dispose();
                 // Which handle is still null shows how far loading got: a cancelled selector, a
                 // device removed during open, or a bad file.
                 if (Container_Result == null) Error_Call((PlayerIndex)Primary_Pad, "Load Cancelled", "A Storage Device is required to play this game", new List<string>() { "Ok" }, MessageBoxIcon.Warning);
