@@ -1998,7 +1998,7 @@ namespace Lazy_Gamer {
                         Reply = Guide.EndShowMessageBox(Error.Result);
                         if (Reply.HasValue) {
                             // Button index 1 is "Return To Title Screen" in the quit prompt.
-                            if (Reply.GetValueOrDefault() == 1 && Reply.HasValue) {
+                            if (Reply.Value == 1) {
                                 player.Stop();
                                 FadeTo(state.Title);
                             }
