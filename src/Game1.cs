@@ -2106,10 +2106,10 @@ namespace Lazy_Gamer {
                     readstream = Storage_Container.OpenFile(filename, FileMode.Open);
 
                     // Create a Unserializer
-                    XmlSerializer serializer2 = new XmlSerializer(typeof(SaveGameData));
+                    XmlSerializer serializer = new XmlSerializer(typeof(SaveGameData));
 
                     // Unserialize
-                    savegamedata = (SaveGameData)serializer2.Deserialize(readstream);
+                    savegamedata = (SaveGameData)serializer.Deserialize(readstream);
                     // Load_Set copies into the existing table by index. A save file with fewer
                     // than 10 entries throws here and falls to the corrupt-save message.
                     Load_Set();
