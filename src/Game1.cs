@@ -398,7 +398,7 @@ namespace Lazy_Gamer {
             FadeScreen();
             // Fade runs from 0 to Fade_Speed, which is 15, and maps to black overlay opacity. For
             // example, Fade 5 gives 5/15, about 33% black.
-            if (Fade > 0) spriteBatch.Draw(image_box, new Rectangle(0, 0, 1280, 720), new Color(0, 0, 0) * MathHelper.Lerp(0, 1, (float)Fade / Fade_Speed));
+            if (Fade > 0) spriteBatch.Draw(image_box, new Rectangle(0, 0, 1280, 720), Color.Black * MathHelper.Lerp(0, 1, (float)Fade / Fade_Speed));
 
             spriteBatch.End();
 
@@ -987,7 +987,7 @@ namespace Lazy_Gamer {
         void MIROVIA_Draw() {
             int height = 300;
             int height2 = 154;
-            spriteBatch.Draw(image_mirovia_back, Vector2.Zero, new Color(255, 255, 255, 255));
+            spriteBatch.Draw(image_mirovia_back, Vector2.Zero, Color.White);
             spriteBatch.Draw(image_mirovia_coin, new Vector2(640, 360 + 107), null, Color.White, MathHelper.ToRadians(Coin), new Vector2(image_mirovia_coin.Width / 2, image_mirovia_coin.Height / 2), 1, SpriteEffects.None, 0);
             spriteBatch.Draw(image_mirovia_logo, new Vector2(640, 360 + 107), null, Color.White, 0, new Vector2(image_mirovia_logo.Width / 2, image_mirovia_logo.Height / 2), 1, SpriteEffects.None, 0);
             spriteBatch.Draw(image_mirovia_bar, new Vector2(640 - image_mirovia_bar.Width / 2, 72), Color.White);
@@ -1483,7 +1483,7 @@ namespace Lazy_Gamer {
 
                 // Skin Flash
                 if (End.Stage == 0) spriteBatch.Draw(image_man_head, new Vector2(Man.Position.X, Man.Position.Y - 50) + Shake, null, Color.Lerp(Color.White, new Color(255, 220, 220), End.Counter / 60), 0, new Vector2(image_man_head.Width / 2, image_man_head.Height / 2), 1, SpriteEffects.None, 0);
-                else if (End.Stage == 1) spriteBatch.Draw(image_man_head, new Vector2(Man.Position.X, Man.Position.Y - 50) + Shake, null, Color.Lerp(new Color(255, 220, 220), Color.White, End.Counter / 15), 0, new Vector2(image_man_head.Width / 2, image_man_head.Height / 2), 1, SpriteEffects.None, 0);
+                else if (End.Stage == 1) spriteBatch.Draw(image_man_head, new Vector2(Man.Position.X, Man.Position.Y - 50) + Shake, null, Color.Lerp(new Color(255, 220, 220), Color.White, End.Counter / End.Counter_Max), 0, new Vector2(image_man_head.Width / 2, image_man_head.Height / 2), 1, SpriteEffects.None, 0);
                 else spriteBatch.Draw(image_man_head, new Vector2(Man.Position.X, Man.Position.Y - 50) + Shake, null, Color.White, 0, new Vector2(image_man_head.Width / 2, image_man_head.Height / 2), 1, SpriteEffects.None, 0);
             }
 

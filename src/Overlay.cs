@@ -11,7 +11,7 @@ namespace Lazy_Gamer
     #region Variables
     public int Stage;
     /// <summary>
-    /// Counter appears to run up to this limit before Stage advances.
+    /// Stage 1 counts Counter up to this limit, then Stage advances to 2.
     /// </summary>
     public int Counter_Max=15;
     public float Counter;
